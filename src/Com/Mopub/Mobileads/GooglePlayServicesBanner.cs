@@ -70,7 +70,7 @@ namespace Com.Mopub.Mobileads {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.mopub.mobileads']/class[@name='GooglePlayServicesBanner']/constructor[@name='GooglePlayServicesBanner' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public GooglePlayServicesBanner () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe GooglePlayServicesBanner () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means a Java instance already backs this object, as when Java
 			// itself created it, so building another here would leave two Java objects for one

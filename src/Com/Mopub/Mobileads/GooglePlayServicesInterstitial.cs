@@ -70,7 +70,7 @@ namespace Com.Mopub.Mobileads {
 
 		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.mopub.mobileads']/class[@name='GooglePlayServicesInterstitial']/constructor[@name='GooglePlayServicesInterstitial' and count(parameter)=0]"
 		[Register (".ctor", "()V", "")]
-		public GooglePlayServicesInterstitial () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		public unsafe GooglePlayServicesInterstitial () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// A nonzero handle means a Java instance already backs this object, for example when
 			// Java created it first. Creating another here would pair one managed peer with two
