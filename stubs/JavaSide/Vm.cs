@@ -142,14 +142,14 @@ namespace JavaSide {
 				return null;
 			var hierarchy = Hierarchy (type).ToList ();
 			var registered = hierarchy.SelectMany (t => t.GetMethods (Declared)).FirstOrDefault (method =>
-				method.GetCustomAttribute<RegisterAttribute> () is { } register && register.Name == name && register.Signature == signature);
+				method.GetCustomAttribute<RegisterAttribute> (false) is { } register && register.Name == name && register.Signature == signature);
 			if (registered == null)
 				return null;
 			var definition = registered.GetBaseDefinition ();
 			var implementer = hierarchy.First (t => t.GetMethods (Declared).Any (method => method.GetBaseDefinition ().HasSameMetadataDefinitionAs (definition)));
 			if (IsBound (implementer))
 				return null;
-			var connector = registered.GetCustomAttribute<RegisterAttribute> ().Connector;
+			var connector = registered.GetCustomAttribute<RegisterAttribute> (false).Connector;
 			return registered.DeclaringType.GetMethod (connector, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
 		}
 
