@@ -6,8 +6,10 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
+using Android.Views;
 using Com.Mopub.Mobileads;
 using Com.Mopub.Mobileads.Admob;
+using Com.Mopub.Nativeads;
 using MoPub.MobileAds;
 using Vm = JavaSide.Vm;
 
@@ -59,6 +61,26 @@ extras [GooglePlayServicesBanner.AdUnitIdKey] = "ca-app-pub-subclass";
 Vm.Call (tracing, Load, activity, new AdData (extras));
 Console.WriteLine ($"subclass: network id {Vm.Call (tracing, GetAdNetworkId)}, override entered {tracing.Loads} time(s), Java loaded {Loaded (tracing)}");
 
+// The app builds a view binder for its layout and renders a native ad that the ad network handed over.
+const string RenderAdViewObject = "renderAdView.(Landroid/view/View;Ljava/lang/Object;)V";
+var viewBinder = new GooglePlayServicesViewBinder.Builder (0x7f0b0042).Build ();
+var renderer = new GooglePlayServicesAdRenderer (viewBinder);
+var nativeAd = Java.Lang.Object.GetObject<GooglePlayServicesNative.GooglePlayServicesNativeAd> (JavaSide.GooglePlayServicesNative.HandOverNativeAd ("ca-app-pub-native"), JniHandleOwnership.TransferLocalRef);
+var parent = new ViewGroup ();
+var sdkView = renderer.CreateAdView (activity, parent);
+Vm.Call (renderer, RenderAdViewObject, sdkView, nativeAd);
+var appView = renderer.CreateAdView (activity, parent);
+renderer.RenderAdView (appView, nativeAd);
+Console.WriteLine ($"renderer: views of layout 0x{Layout (sdkView):x} and 0x{Layout (appView):x}, bound through the Object form to the {Vm.Deref (sdkView.Tag.Handle)} (same peer: {sdkView.Tag == nativeAd}), through the typed form to the {Vm.Deref (appView.Tag.Handle)}");
+Console.WriteLine ($"renderer supports the native ad: {renderer.Supports (nativeAd)}, null: {renderer.Supports (null)}");
+
+// A managed subclass that overrides only the typed form: the SDK's call of the Object form reaches
+// it through Java's bridge, and its base call renders on the Java side.
+var tracingRenderer = new TracingRenderer (viewBinder);
+var subclassView = tracingRenderer.CreateAdView (activity, parent);
+Vm.Call (tracingRenderer, RenderAdViewObject, subclassView, nativeAd);
+Console.WriteLine ($"subclass renderer: typed override entered {tracingRenderer.Renders} time(s), view bound to the {Vm.Deref (subclassView.Tag.Handle)}");
+
 void Drive (string name, BaseAd adapter, AdData adData)
 {
 	var initialized = Vm.Call (adapter, CheckAndInitializeSdk, activity, adData);
@@ -69,6 +91,18 @@ void Drive (string name, BaseAd adapter, AdData adData)
 }
 
 static JavaSide.Ad Loaded (BaseAd adapter) => Vm.Deref<JavaSide.GooglePlayServicesAd> (adapter.Handle).LoadedAd;
+
+static int Layout (View view) => Vm.Deref<JavaSide.View> (view.Handle).LayoutId;
+
+class TracingRenderer (GooglePlayServicesViewBinder viewBinder) : GooglePlayServicesAdRenderer (viewBinder) {
+	public int Renders { get; private set; }
+
+	public override void RenderAdView (View view, GooglePlayServicesNative.GooglePlayServicesNativeAd nativeAd)
+	{
+		Renders++;
+		base.RenderAdView (view, nativeAd);
+	}
+}
 
 class TracingBanner : GooglePlayServicesBanner {
 	public int Loads { get; private set; }
