@@ -24,7 +24,7 @@ namespace JavaSide {
 	}
 
 	public static class Vm {
-		const BindingFlags Declared = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		const BindingFlags Declared = BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.ExactBinding;
 
 		static readonly Dictionary<IntPtr, object> references = new ();
 		static long lastHandle;
@@ -47,7 +47,7 @@ namespace JavaSide {
 			}
 		}
 
-		public static IntPtr NewRef (object value)
+		internal static IntPtr NewRef (object value)
 		{
 			if (value == null)
 				return IntPtr.Zero;
@@ -60,9 +60,9 @@ namespace JavaSide {
 
 		public static T Deref<T> (IntPtr handle) => (T) Deref (handle);
 
-		public static void DeleteRef (IntPtr handle) => references.Remove (handle);
+		internal static void DeleteRef (IntPtr handle) => references.Remove (handle);
 
-		public static Type FindClass (string name) => name switch {
+		internal static Type FindClass (string name) => name switch {
 			"java/lang/Object" => typeof (object),
 			"java/lang/String" => typeof (string),
 			_ => classes.TryGetValue (name, out var type) ? type : throw new TypeLoadException ("java.lang.NoClassDefFoundError: " + name),
@@ -98,7 +98,7 @@ namespace JavaSide {
 			return CallVirtual (Deref (self.Handle), encodedMember.Substring (0, dot), encodedMember.Substring (dot + 1), values);
 		}
 
-		public static object CallVirtual (object self, string name, string signature, params object [] args)
+		internal static object CallVirtual (object self, string name, string signature, params object [] args)
 		{
 			if (self is JavaObject { Peer: { } peer } && Connector (peer.GetType (), name, signature) is { } connector)
 				return CallManaged (connector, self, signature, args);
@@ -106,7 +106,7 @@ namespace JavaSide {
 		}
 
 		// Java's invokespecial: the body that the class holds or inherits, whatever self's class.
-		public static object CallNonvirtual (object self, Type type, string name, string signature, object [] args)
+		internal static object CallNonvirtual (object self, Type type, string name, string signature, object [] args)
 		{
 			var parameters = Parameters (signature);
 			for (var t = type; t != null; t = t.BaseType)
@@ -116,7 +116,7 @@ namespace JavaSide {
 		}
 
 		// The parameter descriptors of a JNI signature: "Z", "I" or "Lclass;".
-		public static string [] Descriptors (string signature)
+		internal static string [] Descriptors (string signature)
 		{
 			var descriptors = new List<string> ();
 			for (int i = 1; signature [i] != ')'; i++) {
