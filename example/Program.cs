@@ -65,7 +65,7 @@ Console.WriteLine ($"subclass: network id {Vm.Call (tracing, GetAdNetworkId)}, o
 const string RenderAdViewObject = "renderAdView.(Landroid/view/View;Ljava/lang/Object;)V";
 var viewBinder = new GooglePlayServicesViewBinder.Builder (0x7f0b0042).Build ();
 var renderer = new GooglePlayServicesAdRenderer (viewBinder);
-var nativeAd = Java.Lang.Object.GetObject<GooglePlayServicesNative.GooglePlayServicesNativeAd> (JavaSide.GooglePlayServicesNative.HandOverNativeAd ("ca-app-pub-native"), JniHandleOwnership.TransferLocalRef);
+var nativeAd = Java.Lang.Object.GetObject<GooglePlayServicesNative.GooglePlayServicesNativeAd> (JavaSide.AdNetwork.HandOverNativeAd ("ca-app-pub-native"), JniHandleOwnership.TransferLocalRef);
 var parent = new ViewGroup ();
 var sdkView = renderer.CreateAdView (activity, parent);
 Vm.Call (renderer, RenderAdViewObject, sdkView, nativeAd);

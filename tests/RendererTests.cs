@@ -12,7 +12,7 @@ public class RendererTests {
 
 	readonly Activity activity = new ();
 	readonly ViewGroup parent = new ();
-	readonly NativeAd nativeAd = Java.Lang.Object.GetObject<NativeAd> (JavaSide.GooglePlayServicesNative.HandOverNativeAd ("unit-n"), JniHandleOwnership.TransferLocalRef);
+	readonly NativeAd nativeAd = Java.Lang.Object.GetObject<NativeAd> (JavaSide.AdNetwork.HandOverNativeAd ("unit-n"), JniHandleOwnership.TransferLocalRef);
 
 	static GooglePlayServicesViewBinder Binder (int layoutId) => new GooglePlayServicesViewBinder.Builder (layoutId).Build ();
 

@@ -11,6 +11,9 @@ namespace JavaSide {
 	// Stand-in for the ad network: the adapters initialize it and load ads from it.
 	public static class AdNetwork {
 		public static bool Initialized { get; internal set; }
+
+		// Hands over a native ad that it loaded for the ad unit, as a local reference.
+		public static IntPtr HandOverNativeAd (string adUnitId) => Vm.NewRef (new GooglePlayServicesNative.GooglePlayServicesNativeAd (adUnitId));
 	}
 
 	// The options of an ad request; a flag that was not given is null.

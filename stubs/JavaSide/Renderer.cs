@@ -23,9 +23,6 @@ namespace JavaSide {
 
 			public override string ToString () => "native ad of " + adUnitId;
 		}
-
-		// The ad network hands over a native ad that it loaded for the ad unit; gives a local reference.
-		public static System.IntPtr HandOverNativeAd (string adUnitId) => Vm.NewRef (new GooglePlayServicesNativeAd (adUnitId));
 	}
 
 	[JavaClass ("com/mopub/nativeads/GooglePlayServicesAdRenderer")]
