@@ -93,9 +93,16 @@ namespace JavaSide {
 		// given as an argument stands for its Java object.
 		public static object Call (IJavaObject self, string encodedMember, params object [] args)
 		{
-			var dot = encodedMember.IndexOf ('.');
+			var (name, signature) = Member (encodedMember);
 			var values = args.Select (arg => arg is IJavaObject peer ? Deref (peer.Handle) : arg).ToArray ();
-			return CallVirtual (Deref (self.Handle), encodedMember.Substring (0, dot), encodedMember.Substring (dot + 1), values);
+			return CallVirtual (Deref (self.Handle), name, signature, values);
+		}
+
+		// "name.signature", as the bindings name a member, split in two.
+		internal static (string Name, string Signature) Member (string encodedMember)
+		{
+			var dot = encodedMember.IndexOf ('.');
+			return (encodedMember.Substring (0, dot), encodedMember.Substring (dot + 1));
 		}
 
 		internal static object CallVirtual (object self, string name, string signature, params object [] args)

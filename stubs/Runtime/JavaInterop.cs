@@ -91,8 +91,7 @@ namespace Java.Interop {
 
 		unsafe object Invoke (string encodedMember, IJavaObject self, JniArgumentValue* parameters, bool isVirtual)
 		{
-			var dot = encodedMember.IndexOf ('.');
-			string name = encodedMember.Substring (0, dot), signature = encodedMember.Substring (dot + 1);
+			var (name, signature) = Vm.Member (encodedMember);
 			var arguments = Arguments (signature, parameters);
 			var target = Vm.Deref (self.Handle);
 			return isVirtual
