@@ -8,7 +8,7 @@ namespace JavaSide {
 	public sealed class BuildConfig : JavaObject {
 	}
 
-	// Stand-in for the ad network: the adapters initialize it and load ads from it.
+	// Stand-in for the ad network: the adapters initialize it, and it hands over native ads.
 	public static class AdNetwork {
 		public static bool Initialized { get; internal set; }
 

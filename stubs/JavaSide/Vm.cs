@@ -148,16 +148,16 @@ namespace JavaSide {
 			if (IsBound (type))
 				return null;
 			var hierarchy = Hierarchy (type).ToList ();
-			var registered = hierarchy.SelectMany (t => t.GetMethods (Declared)).FirstOrDefault (method =>
-				method.GetCustomAttribute<RegisterAttribute> (false) is { } register && register.Name == name && register.Signature == signature);
+			var (registered, register) = hierarchy.SelectMany (t => t.GetMethods (Declared))
+				.Select (method => (method, register: method.GetCustomAttribute<RegisterAttribute> (false)))
+				.FirstOrDefault (member => member.register?.Name == name && member.register.Signature == signature);
 			if (registered == null)
 				return null;
 			var definition = registered.GetBaseDefinition ();
 			var implementer = hierarchy.First (t => t.GetMethods (Declared).Any (method => method.GetBaseDefinition ().HasSameMetadataDefinitionAs (definition)));
 			if (IsBound (implementer))
 				return null;
-			var connector = registered.GetCustomAttribute<RegisterAttribute> (false).Connector;
-			return registered.DeclaringType.GetMethod (connector, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+			return registered.DeclaringType.GetMethod (register.Connector, BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
 		}
 
 		static IEnumerable<Type> Hierarchy (Type type)
