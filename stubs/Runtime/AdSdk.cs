@@ -41,7 +41,7 @@ namespace MoPub.MobileAds {
 namespace Com.Mopub.Nativeads {
 	public interface IMoPubAdRenderer : IJavaObject {
 		View CreateAdView (Context context, ViewGroup parent);
-		void RenderAdView (View view, Java.Lang.Object ad);
+		void RenderAdView (View view, Java.Lang.Object nativeAd);
 		bool Supports (BaseNativeAd nativeAd);
 	}
 

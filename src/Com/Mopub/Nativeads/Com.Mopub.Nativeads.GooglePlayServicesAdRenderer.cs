@@ -202,34 +202,34 @@ namespace Com.Mopub.Nativeads {
 		}
 
 		/// <summary>
-		/// This is the entry for the IMoPubAdRenderer form, which takes a plain Object; o2 comes in
-		/// as a general Java.Lang.Object and is not cast here.
+		/// This is the entry for the IMoPubAdRenderer form, which takes a plain Object; nativeAd
+		/// comes in as a general Java.Lang.Object and is not cast here.
 		/// </summary>
-		static void n_RenderAdView_Landroid_view_View_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_o1, IntPtr native_o2)
+		static void n_RenderAdView_Landroid_view_View_Ljava_lang_Object_ (IntPtr jnienv, IntPtr native__this, IntPtr native_view, IntPtr native_nativeAd)
 		{
 			GooglePlayServicesAdRenderer __this = global::Java.Lang.Object.GetObject<GooglePlayServicesAdRenderer> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Android.Views.View o1 = global::Java.Lang.Object.GetObject<global::Android.Views.View> (native_o1, JniHandleOwnership.DoNotTransfer);
-			global::Java.Lang.Object o2 = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_o2, JniHandleOwnership.DoNotTransfer);
+			global::Android.Views.View view = global::Java.Lang.Object.GetObject<global::Android.Views.View> (native_view, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Object nativeAd = global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (native_nativeAd, JniHandleOwnership.DoNotTransfer);
 			// Calls the Object overload, not the typed one, so a subclass that overrides only the
 			// typed overload does not handle this path.
-			__this.RenderAdView (o1, o2);
+			__this.RenderAdView (view, nativeAd);
 		}
 #pragma warning restore 0169
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.mopub.nativeads']/class[@name='GooglePlayServicesAdRenderer']/method[@name='renderAdView' and count(parameter)=2 and parameter[1][@type='android.view.View'] and parameter[2][@type='java.lang.Object']]"
 		[Register ("renderAdView", "(Landroid/view/View;Ljava/lang/Object;)V", "GetRenderAdView_Landroid_view_View_Ljava_lang_Object_Handler")]
-		public virtual unsafe void RenderAdView (global::Android.Views.View o1, global::Java.Lang.Object o2)
+		public virtual unsafe void RenderAdView (global::Android.Views.View view, global::Java.Lang.Object nativeAd)
 		{
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue ((o1 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) o1).Handle);
-				__args [1] = new JniArgumentValue ((o2 == null) ? IntPtr.Zero : ((global::Java.Lang.Object) o2).Handle);
+				__args [0] = new JniArgumentValue ((view == null) ? IntPtr.Zero : ((global::Java.Lang.Object) view).Handle);
+				__args [1] = new JniArgumentValue ((nativeAd == null) ? IntPtr.Zero : ((global::Java.Lang.Object) nativeAd).Handle);
 				// Uses the erased Object signature, so Java's own dispatch decides which
 				// renderAdView body runs.
 				_members.InstanceMethods.InvokeVirtualVoidMethod ("renderAdView.(Landroid/view/View;Ljava/lang/Object;)V", this, __args);
 			} finally {
-				GC.KeepAlive (o1);
-				GC.KeepAlive (o2);
+				GC.KeepAlive (view);
+				GC.KeepAlive (nativeAd);
 			}
 		}
 
