@@ -237,7 +237,7 @@ namespace Com.Mopub.Mobileads
             }
         }
 
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.mopub.mobileads']/class[@name='GooglePlayServicesRewardedVideo']/method[@name='checkAndInitializeSdk' and count(parameter)=2 and parameter[1][@type='Activity'] and parameter[2][@type='AdData']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.mopub.mobileads']/class[@name='GooglePlayServicesRewardedVideo']/method[@name='checkAndInitializeSdk' and count(parameter)=2 and parameter[1][@type='android.app.Activity'] and parameter[2][@type='com.mopub.mobileads.AdData']]"
         [Register ("checkAndInitializeSdk", "(Landroid/app/Activity;Lcom/mopub/mobileads/AdData;)Z", "GetCheckAndInitializeSdk_Landroid_app_Activity_Lcom_mopub_mobileads_AdData_Handler")]
         protected override unsafe bool CheckAndInitializeSdk (global::Android.App.Activity launcherActivity, global::MoPub.MobileAds.AdData adData)
         {
@@ -258,7 +258,7 @@ namespace Com.Mopub.Mobileads
             }
         }
 
-        // Metadata.xml XPath method reference: path="/api/package[@name='com.mopub.mobileads']/class[@name='GooglePlayServicesRewardedVideo']/method[@name='load' and count(parameter)=2 and parameter[1][@type='Context'] and parameter[2][@type='AdData']]"
+        // Metadata.xml XPath method reference: path="/api/package[@name='com.mopub.mobileads']/class[@name='GooglePlayServicesRewardedVideo']/method[@name='load' and count(parameter)=2 and parameter[1][@type='android.content.Context'] and parameter[2][@type='com.mopub.mobileads.AdData']]"
         [Register ("load", "(Landroid/content/Context;Lcom/mopub/mobileads/AdData;)V", "GetLoad_Landroid_content_Context_Lcom_mopub_mobileads_AdData_Handler")]
         protected override unsafe void Load (global::Android.Content.Context context, global::MoPub.MobileAds.AdData adData)
         {
